@@ -84,7 +84,7 @@ namespace afisha
             }
       
             string connectionString =
-            "Data Source=sqlhost.example\\SQL2017;Initial Catalog=master;Integrated Security=True";
+            Properties.Settings.Default.masterConnectionString;
             SqlConnection connection = new SqlConnection(connectionString);
             connection.Open();
 

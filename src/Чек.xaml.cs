@@ -18,7 +18,7 @@ namespace afisha
         private void Button_Click(object sender, RoutedEventArgs e)
         {
             string connectionString =
-             "Data Source=sqlhost.example\\SQL2017;Initial Catalog=master;Integrated Security=True";
+             Properties.Settings.Default.masterConnectionString;
             SqlConnection connection = new SqlConnection(connectionString);
             connection.Open();
 
