@@ -15,7 +15,14 @@ namespace afisha
 
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-
+            if (sender == онас)
+            {
+                MessageBox.Show("Программа продаёт билеты на мероприятия: выберите событие и место в афише и купите билет.");
+                return;
+            }
+            Афиша афиша = new Афиша();
+            афиша.Show();
+            this.Close();
         }
 
         private void Button_Click_1(object sender, RoutedEventArgs e)

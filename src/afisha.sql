@@ -19,3 +19,15 @@ create table sorevnov (
     mesto nvarchar(100),
     elit_m nvarchar(100)
 );
+
+create table afisha (
+    Nazvanie nvarchar(100),
+    Deta nvarchar(100),
+    vrema nvarchar(100),
+    Stoimost nvarchar(100)
+);
+
+insert into afisha(Nazvanie, Deta, vrema, Stoimost) values
+    (N'Концерт симфонического оркестра', N'20.12.2026', N'19:00', N'1500'),
+    (N'Новогодний спектакль', N'27.12.2026', N'12:00', N'800'),
+    (N'Хоккейный матч', N'10.01.2027', N'17:30', N'1200');

@@ -26,5 +26,12 @@ namespace afisha
             connection.Close();
             бил.ItemsSource = table.DefaultView;
         }
+
+        private void Button_Click(object sender, RoutedEventArgs e)
+        {
+            Афиша афиша = new Афиша();
+            афиша.Show();
+            this.Close();
+        }
     }
 }
