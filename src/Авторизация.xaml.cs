@@ -1,5 +1,7 @@
+using System;
 using System.Windows;
 using System.Data.SqlClient;
+using System.Security.Cryptography;
 
 namespace afisha
 {
@@ -26,12 +28,19 @@ namespace afisha
             SqlConnection connection = new SqlConnection(connectionString);
             connection.Open();
 
-            string query = "select count(*) from Registeraf where Login = @Login and Password = @Password";
+            string query = "select Password from Registeraf where Login = @Login";
 
             SqlCommand command = new SqlCommand(query, connection);
             command.Parameters.AddWithValue("@Login", log.Text);
-            command.Parameters.AddWithValue("@Password", pas.Password);
-            int count = (int)command.ExecuteScalar();
+            int count = 0;
+            SqlDataReader reader = command.ExecuteReader();
+            while (reader.Read())
+            {
+                string[] password = reader.GetString(0).Split(':');
+                byte[] hash = new Rfc2898DeriveBytes(pas.Password, Convert.FromBase64String(password[0]), 10000, HashAlgorithmName.SHA256).GetBytes(32);
+                if (Convert.ToBase64String(hash) == password[1])
+                    count++;
+            }
             connection.Close();
             if (count == 0)
             {

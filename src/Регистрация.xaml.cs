@@ -1,6 +1,8 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Data.SqlClient;
+using System.Security.Cryptography;
 
 namespace afisha
 {
@@ -85,24 +87,29 @@ namespace afisha
       
             string connectionString =
             Properties.Settings.Default.masterConnectionString;
-            SqlConnection connection = new SqlConnection(connectionString);
-            connection.Open();
+            using (SqlConnection connection = new SqlConnection(connectionString))
+            {
+                connection.Open();
 
-            string query = "Insert into Registeraf(Name, Familia, Otchestvo, Telephone, E_mail, Gorod, Login, Password) Values(@Name, @Familia, @Otchestvo, @Telephone, @E_mail, @Gorod, @Login, @Password)";
+                string query = "Insert into Registeraf(Name, Familia, Otchestvo, Telephone, E_mail, Gorod, Login, Password) Values(@Name, @Familia, @Otchestvo, @Telephone, @E_mail, @Gorod, @Login, @Password)";
 
-            SqlCommand command = new SqlCommand(query, connection);
-            command.Parameters.AddWithValue("@Name", ima.Text);
-            command.Parameters.AddWithValue("@Familia", fam.Text);
-            command.Parameters.AddWithValue("@Otchestvo", otch.Text);
-            command.Parameters.AddWithValue("@Telephone", tel.Text);
-            command.Parameters.AddWithValue("@E_mail", mai.Text);
-            command.Parameters.AddWithValue("@Gorod", gor.Text);
-            command.Parameters.AddWithValue("@Login", log.Text);
-            command.Parameters.AddWithValue("@Password", pas.Password);
-            command.ExecuteNonQuery();
+                SqlCommand command = new SqlCommand(query, connection);
+                command.Parameters.AddWithValue("@Name", ima.Text);
+                command.Parameters.AddWithValue("@Familia", fam.Text);
+                command.Parameters.AddWithValue("@Otchestvo", otch.Text);
+                command.Parameters.AddWithValue("@Telephone", tel.Text);
+                command.Parameters.AddWithValue("@E_mail", mai.Text);
+                command.Parameters.AddWithValue("@Gorod", gor.Text);
+                command.Parameters.AddWithValue("@Login", log.Text);
+                byte[] salt = new byte[16];
+                new RNGCryptoServiceProvider().GetBytes(salt);
+                byte[] hash = new Rfc2898DeriveBytes(pas.Password, salt, 10000, HashAlgorithmName.SHA256).GetBytes(32);
+                command.Parameters.AddWithValue("@Password", Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(hash));
+                command.ExecuteNonQuery();
+            }
             Авторизация авторизация = new Авторизация();
             авторизация.Show();
-            this.Hide();
+            this.Close();
         }
     }
 }

@@ -19,8 +19,9 @@ namespace afisha
         {
             string connectionString =
              Properties.Settings.Default.masterConnectionString;
-            SqlConnection connection = new SqlConnection(connectionString);
-            connection.Open();
+            using (SqlConnection connection = new SqlConnection(connectionString))
+            {
+                connection.Open();
 
                 string query = "Insert into sorevnov(nom_b, Nazvanie, Deta, Stoimost, vrema, rad, mesto, elit_m) Values(@nom_b, @Nazvanie, @Deta, @Stoimost, @vrema, @rad, @mesto, @elit_m)";
 
@@ -34,7 +35,7 @@ namespace afisha
                 command.Parameters.AddWithValue("@mesto", Convert.ToString(чек7.Content));
                 command.Parameters.AddWithValue("@elit_m", Convert.ToString(чек8.Content));
                 command.ExecuteNonQuery();
-
+            }
 
                 MessageBox.Show("Спасибо за покупку!");
             чек.Visibility = Visibility.Hidden;
