@@ -47,7 +47,7 @@ namespace afisha
             чек7.Visibility = Visibility.Hidden;
             чек8.Visibility = Visibility.Hidden;
             пок.Visibility = Visibility.Hidden;
-            __.Visibility = Visibility.Hidden;
+            черта.Visibility = Visibility.Hidden;
             ст.Visibility = Visibility.Hidden;
             ру.Visibility = Visibility.Hidden;
             сч.Content = "Выберете\nдальнейшие\nдействия";
