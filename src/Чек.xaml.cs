@@ -37,7 +37,7 @@ namespace afisha
                 command.ExecuteNonQuery();
             }
 
-                MessageBox.Show("Спасибо за покупку!");
+            MessageBox.Show("Спасибо за покупку!");
             чек.Visibility = Visibility.Hidden;
             чек2.Visibility = Visibility.Hidden;
             чек3.Visibility = Visibility.Hidden;
